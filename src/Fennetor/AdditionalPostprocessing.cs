@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace Fennetor
+{
+	internal delegate void AdditionalPostprocessing(TreeNode node);
+}

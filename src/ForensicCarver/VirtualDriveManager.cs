@@ -1,0 +1,36 @@
+using System.Collections.Concurrent;
+using System.Management;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using FORENSICCARVER;
+using ForensicCarver.Tasks;
+using LibEWFWrapper;
+using LibraryWrapper;
+using LibraryWrapper.Structures;
+using PhysDriveList;
+using Dorrizo;
+using SimpleCarver;
+using USBLib;
+
+namespace ForensicCarver
+{
+	internal sealed class VirtualDriveManager
+	{
+		static VirtualDriveManager instance;
+
+		/// <summary>
+		/// Returns singleton!
+		/// </summary>
+		public static VirtualDriveManager Instance
+		{
+			get
+			{
+				if(instance == null)
+				{
+					instance = new VirtualDriveManager();
+				}
+				return instance;
+			}
+		}
+	}
+}

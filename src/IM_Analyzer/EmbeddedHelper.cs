@@ -1,0 +1,15 @@
+using System.Management;
+using System.Runtime.CompilerServices;
+using System.Timers;
+using IM_Analyzer.Common.Collections;
+using IM_Analyzer.Common.Extensions;
+
+namespace IM_Analyzer
+{
+    internal static class EmbeddedHelper
+    {
+        private static string TmpFileExtension;
+        private static string BfiaTerminatedMarker;
+        private static string BfiaResultListFile;
+    }
+}

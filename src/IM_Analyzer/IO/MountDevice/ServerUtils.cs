@@ -1,0 +1,12 @@
+using DiskSystemsInfo;
+
+using IM_Analyzer.Common.Extensions;
+
+namespace IM_Analyzer.IO.MountDevice
+{
+    internal static class ServerUtils
+    {
+        public const string ImdiskCmdName = "imdisk";
+        public const string DisktypeEwfCmdName = "disktype-ewf";
+    }
+}

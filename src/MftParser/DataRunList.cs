@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace MftParser
+{
+    internal class DataRunList : MftAttributeBody
+    {
+        private List<DataRun> dataRuns;
+
+        public List<DataRun> DataRuns
+        {
+            get { return dataRuns; }
+        }
+
+        public DataRun GetLastDataRun
+        {
+            get { return dataRuns.Last(); }
+        }
+
+        public long ClustersCount
+        {
+            get 
+            {
+                var length = 0L;
+
+                foreach (var dataRun in dataRuns)
+                {
+                    length += dataRun.LengthInClusters;
+                }
+
+                return length;
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+
+namespace MftParser
+{
+    // Класс, отвечающий за методы построения классов.
+    // Этот класс нужен для разделения ответственностей между классами.
+
+    // DIRECTOR УПРАВЛЯЕТ ВСЕМИ ДЕПАРТАМЕНТАМИ!!!
+    // Синглтон.
+    internal class Director
+    {
+        private static Director instance;
+        private MftHeaderBuilder mftHeaderBuilder;
+        private MftRecordBuilder mftRecordBuilder;
+        private MftAttributeHeaderBuilder mftAttributeHeaderBuilder;
+        private MftAttributeBuilder mftAttributeBuilder;
+        // Словарь в котором будут хранится построители тел.
+        private Dictionary<AttributeType, MftAttributeBodyBuilder> bodyBuilders;
+        private DataRunListBuilder dataRunListBuilder;
+
+        public static Director Instance
+        {
+            get
+            {
+                if (instance == null)
+                    instance = new Director();
+                return instance;
+            }
+        }
+
+        public MftHeaderBuilder HeaderBuilder
+        {
+            get { return mftHeaderBuilder; }
+        }
+
+        public MftRecordBuilder RecordBuilder
+        {
+            get { return mftRecordBuilder; }
+        }
+
+        public MftAttributeHeaderBuilder AttributeHeaderBuilder
+        {
+            get { return mftAttributeHeaderBuilder; }
+        }
+
+        public MftAttributeBuilder AttributeBuilder
+        {
+            get { return mftAttributeBuilder; }
+        }
+
+        public DataRunListBuilder DataRunsBuilder
+        {
+            get { return dataRunListBuilder; }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Resources;
+using System.Windows.Forms;
+using Be.Windows.Forms;
+
+internal static class Program
+{
+    private static MainWindow mainWindow;
+    public static System.Windows.Forms.ImageList HistoryIcons { get; }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Management;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using USBLib;
+using USBLib.USB;
+
+namespace Protection
+{
+    internal sealed class SerialNumberProtection : IProtectAlgorithm
+    {
+        private readonly IEnumerable<string> usbSerials;
+    }
+}

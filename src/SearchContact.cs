@@ -1,0 +1,5 @@
+internal sealed class SearchContact : Contact
+{
+    Contact referredContact;
+    public Contact ReferredContact { get; }
+}
