@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
+using Fennetor;
 
 internal sealed class ExportHistoryForm : Form {
     /// <summary>
@@ -183,4 +184,10 @@ public sealed class ExportHistoryOptions {
     private Int32 hoursToAdd;
 
     private String timeFormat;
+}
+
+public enum TargetFormat {
+}
+
+public enum HistoryGenerationType {
 }

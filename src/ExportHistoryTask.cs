@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.Windows.Forms;
 
 internal sealed class ExportHistoryTask : BaseTask {

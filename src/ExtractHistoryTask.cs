@@ -6,7 +6,7 @@ internal sealed class ExtractHistoryTask : BaseTask {
         }
     }
 
-    private ImAnalyzer analyzer;
+    private BaseAnalyzer analyzer;
 
     private Profile profile;
 }

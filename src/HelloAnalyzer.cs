@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using FORENSICCARVER;
 using ForensicCarver;
-using Json;
-using Json.TypeMapping;
-using Json.TypeMapping.Infrastructure;
-using LibraryWrapper.Structures;
 using Microsoft.Win32;
-using Dorrizo;
 
 internal sealed class HelloAnalyzer : BaseAnalyzer
 {

@@ -21,3 +21,13 @@ internal sealed class HelloFile
 		private string message;
 	}
 }
+
+namespace FORENSICCARVER
+{
+	/// <summary>
+	/// Who sent a message
+	/// </summary>
+	internal enum WhoWhatSent
+	{
+	}
+}

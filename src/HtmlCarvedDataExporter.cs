@@ -1,4 +1,5 @@
 using FORENSICCARVER;
+using Fennetor.Analyzers;
 using ForensicCarver;
 using ForensicCarver.KeyAbstractions.Data;
 using SimpleCarver;
@@ -66,4 +67,9 @@ internal sealed class HtmlCarvedDataExporter : BaseCarvedDataExporter
 		public const string urlGroupUrlsHeaderResource = "ProfileDataHeader.html";
 		public const string urlResource = "Data.html";
 	}		
+
+	protected override void GenerateDataAbstraction(System.IO.StreamWriter writer, DataAbstraction dataAbstraction)
+	{
+		writer.Write(urlTemplate.Replace(urlSubst, dataAbstraction.Offset.ToString()));
+	}
 }

@@ -1,4 +1,5 @@
 using FORENSICCARVER;
+using Fennetor.Analyzers;
 using ForensicCarver;
 using ForensicCarver.KeyAbstractions.Data;
 using SimpleCarver;
@@ -64,5 +65,15 @@ internal sealed class HtmlExporter : BaseHistoryExporter
 		public const string contactHeaderEntrySplittedResource = "ContactHeaderEntrySplitted.html";
 		public const string contactMessagesHeaderResource = "ContactMessagesHeader.html";
 		public const string messageResource = "Message.html";
+	}
+
+	protected override void GenerateContactHeader(System.IO.StreamWriter writer, Contact contact)
+	{
+		writer.Write(contactTemplate);
+	}
+
+	protected override void GenerateMessage(System.IO.StreamWriter writer, Message message)
+	{
+		writer.Write(messageTemplate.Replace(uinSubst, message.Uin).Replace(messageSubst, message.Text));
 	}
 }

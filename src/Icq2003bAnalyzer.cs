@@ -3,10 +3,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using FORENSICCARVER;
 using ForensicCarver;
-using LibraryWrapper.Structures;
 using Microsoft.Win32;
-using Dorrizo;
-using DorrizoCommon.Extensions;
 
 internal sealed class Icq2003bAnalyzer : BaseAnalyzer
 {

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using IM_Analyzer.Analyzers.Skype;
 using IM_Analyzer.Properties;
-using ForensicCarver.Properties;
 using Microsoft.Win32;
 
 internal class Icq6LiteAnalyzer : BaseAnalyzer

@@ -23,4 +23,9 @@ internal sealed class QQMessageManager : IDisposable
     private bool currentFound;
 
     public bool CurrentFound { get; }
+
+    public void Dispose()
+    {
+        m_Storage = null;
+    }
 }

@@ -25,3 +25,7 @@ internal sealed class SearchForm : Form
     public KeyAbstraction KeyAbstractionToSearchAgainst { get; }
     public SearchOptions SearchOptions { get; set; }
 }
+
+internal sealed class SearchOptions
+{
+}

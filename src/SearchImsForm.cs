@@ -27,3 +27,7 @@ internal sealed class SearchImsForm : Form
     private SearchImsOptions searchImsOptions;
     public SearchImsOptions SearchImsOptions { get; }
 }
+
+internal sealed class SearchImsOptions
+{
+}

@@ -52,4 +52,12 @@ namespace Fennetor
 			get;
 		}
 	}
+
+	internal enum SortMode
+	{
+	}
+
+	internal enum FilterMode
+	{
+	}
 }

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Fennetor.Analyzers;
-using ForensicCarver.Logging;
 
 namespace Fennetor
 {

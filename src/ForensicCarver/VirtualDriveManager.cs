@@ -4,13 +4,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using FORENSICCARVER;
 using ForensicCarver.Tasks;
-using LibEWFWrapper;
-using LibraryWrapper;
-using LibraryWrapper.Structures;
-using PhysDriveList;
-using Dorrizo;
 using SimpleCarver;
-using USBLib;
 
 namespace ForensicCarver
 {

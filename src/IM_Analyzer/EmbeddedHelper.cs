@@ -1,8 +1,6 @@
 using System.Management;
 using System.Runtime.CompilerServices;
 using System.Timers;
-using IM_Analyzer.Common.Collections;
-using IM_Analyzer.Common.Extensions;
 
 namespace IM_Analyzer
 {

@@ -16,4 +16,9 @@ namespace MftParser
         }
         #endregion
     }
+
+    // Элемент списка атрибутов.
+    internal class AttributeListElement
+    {
+    }
 }

@@ -12,6 +12,16 @@ namespace MftParser
             get { return dataRuns; }
         }
 
+        public int Count
+        {
+            get { return dataRuns.Count; }
+        }
+
+        public DataRun this[int index]
+        {
+            get { return dataRuns[index]; }
+        }
+
         public DataRun GetLastDataRun
         {
             get { return dataRuns.Last(); }

@@ -53,4 +53,34 @@ namespace MftParser
             get { return dataRunListBuilder; }
         }
     }
+
+    // Построители частей MFT записи, которыми управляет Director.
+    internal class MftHeaderBuilder
+    {
+    }
+
+    internal class MftRecordBuilder
+    {
+    }
+
+    internal class MftAttributeHeaderBuilder
+    {
+    }
+
+    internal class MftAttributeBuilder
+    {
+    }
+
+    internal class MftAttributeBodyBuilder
+    {
+    }
+
+    internal class DataRunListBuilder
+    {
+    }
+
+    // Тип атрибута MFT записи.
+    internal enum AttributeType
+    {
+    }
 }

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Management;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using USBLib;
-using USBLib.USB;
 
 namespace Protection
 {

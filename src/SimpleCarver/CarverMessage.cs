@@ -12,3 +12,13 @@ namespace SimpleCarver
     /// </summary>
     public delegate void ProgressReadingHandler(Int64 position);
 }
+
+namespace SimpleCarver
+{
+    /// <summary>
+    /// Сообщение о ходе поиска.
+    /// </summary>
+    public sealed class CarverMessage
+    {
+    }
+}

@@ -7,6 +7,8 @@ namespace Fennetor.Analyzers
 		public readonly string DisplayName;
 		public readonly uint Duration;
 		public readonly string MagicNumbers;
+		public readonly int EndReason;
+		public readonly string CallStatus;
 
 		private byte[] timeIndicator;
 		private byte[] userNameIndicator;

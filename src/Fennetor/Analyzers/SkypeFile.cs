@@ -24,4 +24,8 @@ namespace Fennetor.Analyzers
 			public readonly uint Length;
 		}
 	}
+
+	internal enum SkypeType
+	{
+	}
 }

@@ -1,3 +1,6 @@
+using System.IO;
+using ForensicCarver.KeyAbstractions.Data;
+
 namespace Fennetor.Analyzers
 {
 	internal sealed class TextCarvedDataExporter : BaseCarvedDataExporter
@@ -6,6 +9,11 @@ namespace Fennetor.Analyzers
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get;
+		}
+
+		protected override void GenerateDataAbstraction(StreamWriter writer, DataAbstraction dataAbstraction)
+		{
+			writer.WriteLine("{0}\t{1}", dataAbstraction.Offset, dataAbstraction.Length);
 		}
 	}
 }

@@ -4,8 +4,6 @@ using System.Security.Cryptography;
 using Be.Windows.Forms;
 using ForensicCarver;
 using ForensicCarver.KeyAbstractions;
-using ForensicCarver.Logging;
-using ForensicCarver.ProtocolParsers;
 using Microsoft.Win32;
 
 namespace Fennetor.Analyzers

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using ForensicCarver;
 using ForensicCarver.KeyAbstractions;
-using ForensicCarver.Logging;
 
 namespace Fennetor.Analyzers
 {

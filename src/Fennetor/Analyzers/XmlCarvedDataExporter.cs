@@ -1,3 +1,5 @@
+using System.IO;
+using ForensicCarver.KeyAbstractions.Data;
 using System.Xml;
 
 namespace Fennetor.Analyzers
@@ -10,6 +12,11 @@ namespace Fennetor.Analyzers
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get;
+		}
+
+		protected override void GenerateDataAbstraction(StreamWriter writer, DataAbstraction dataAbstraction)
+		{
+			writer.WriteLine("<data offset=\"{0}\" length=\"{1}\" />", dataAbstraction.Offset, dataAbstraction.Length);
 		}
 	}
 }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using ForensicCarver;
 using ForensicCarver.KeyAbstractions;
-using ForensicCarver.Logging;
-using ForensicCarver.ProtocolParsers;
 using System.Runtime.InteropServices;
 
 namespace Fennetor.Analyzers

@@ -99,6 +99,14 @@ namespace ForensicCarver.IO {
         /// </summary>
         public event EventHandler LengthChanged;
 
+        /// <summary>
+        /// Marks an opened data source as initialized, with its size as the length
+        /// </summary>
+        protected void SetOpened() {
+            _length = Size();
+            IsInitialized = true;
+        }
+
 
         private long _length;
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace ForensicCarver.IO {
@@ -43,5 +45,108 @@ namespace ForensicCarver.IO {
         /// Zero based index of a current part of a forensic image
         /// </summary>
         int currentIndex;
+
+        /// <summary>
+        /// Path to the image, or to its first part
+        /// </summary>
+        readonly string path;
+
+        /// <summary>
+        /// Opened parts of a forensic image
+        /// </summary>
+        FileStream[] parts;
+
+        /// <summary>
+        /// Creates a data source over the image at the path
+        /// </summary>
+        /// <param name="path"></param>
+        public DDDataSource(string path) {
+            this.path = path;
+        }
+
+        /// <summary>
+        /// Opens the image file, or every existing part of a *.001 image
+        /// </summary>
+        /// <returns>false if the image does not exist</returns>
+        public override bool Open() {
+            if (!File.Exists(path)) {
+                return false;
+            }
+
+            List<FileStream> streams = new List<FileStream>();
+            string partPath = path;
+            do {
+                streams.Add(File.OpenRead(partPath));
+                partPath = Path.ChangeExtension(path, (streams.Count + 1).ToString("000"));
+            } while (path.EndsWith(DD_MULTIPART_IMAGE_EXT, StringComparison.OrdinalIgnoreCase) &&
+                     streams.Count < MAX_NUMBER_OF_IMAGE_PARTS && File.Exists(partPath));
+
+            parts = streams.ToArray();
+            offsets = new long[parts.Length];
+            for (int i = 1; i < parts.Length; i++) {
+                offsets[i] = offsets[i - 1] + parts[i - 1].Length;
+            }
+
+            currentIndex = 0;
+            SetOpened();
+            return true;
+        }
+
+        public override long Size() {
+            return parts.Sum(part => part.Length);
+        }
+
+        public override long Seek(long offset) {
+            if (offset < 0) {
+                throw new ArgumentOutOfRangeException("offset");
+            }
+            CheckOpened();
+
+            currentIndex = Array.FindLastIndex(offsets, start => start <= offset);
+            parts[currentIndex].Position = offset - offsets[currentIndex];
+            return offset;
+        }
+
+        public override int Read(byte[] buffer, int count) {
+            if (buffer == null) {
+                throw new ArgumentNullException("buffer");
+            }
+            if (count < 0 || count > buffer.Length) {
+                throw new ArgumentOutOfRangeException("count");
+            }
+            CheckOpened();
+
+            int read = 0;
+            while (read < count) {
+                int partRead = parts[currentIndex].Read(buffer, read, count - read);
+                if (partRead == 0) {
+                    if (currentIndex == parts.Length - 1) {
+                        break;
+                    }
+
+                    parts[++currentIndex].Position = 0;
+                }
+                read += partRead;
+            }
+
+            return read;
+        }
+
+        public override void Dispose() {
+            if (parts != null) {
+                foreach (FileStream part in parts) {
+                    part.Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Throws if the data source is not opened
+        /// </summary>
+        void CheckOpened() {
+            if (!IsInitialized) {
+                throw new InvalidOperationException("The data source is not opened");
+            }
+        }
     }
 }

@@ -28,4 +28,8 @@ namespace ForensicCarver.KeyAbstractions
 			get;
 		}
 	}
+
+	internal enum TopLevelType
+	{
+	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using USBLib;
 
 using SUsDevice =  System.UInt32;
 using SUsStatus =  System.Int32;

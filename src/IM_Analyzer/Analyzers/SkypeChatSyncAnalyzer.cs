@@ -2,13 +2,7 @@ using System.Collections.Generic;
 using IM_Analyzer.Analyzers;
 using IM_Analyzer.Analyzers.Skype;
 using IM_Analyzer.KeyAbstractions.Data;
-using ForensicCarver.BasicEntities.Enumerations;
-using ForensicCarver.BasicEntities.InputOutputInfo;
-using ForensicCarver.Common.CarvingTools;
-using ForensicCarver.Common.CarvingTools.FileSystem;
 using ForensicCarver.KeyAbstractions.Data;
-using ForensicCarver.Layer3EditorView;
-using IM_Analyzer.Common.IO;
 using IM_Analyzer.Properties;
 using IM_Analyzer;
 

@@ -91,5 +91,13 @@ namespace ForensicCarver.IO.MountDevice
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected abstract Int32 SeekAndRead(Byte[] outputBuffer, UInt64 offset, UInt64 length);
+
+        /// <summary>
+        /// Stops the server
+        /// </summary>
+        public void Dispose()
+        {
+            Running = false;
+        }
     }
 }

@@ -56,5 +56,20 @@ namespace ForensicCarver.KeyAbstractions.Data
 
             yield return Metadata;
         }
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "Interlocutor", "Data" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var idata in new[] { interlocutor, data })
+            {
+                yield return idata;
+            }
+        }
     }
 }

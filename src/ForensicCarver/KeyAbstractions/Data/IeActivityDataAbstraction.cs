@@ -114,5 +114,20 @@ namespace ForensicCarver.KeyAbstractions.Data
         }
 
         #endregion
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "Type", "URL" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var idata in new[] { type, url })
+            {
+                yield return idata;
+            }
+        }
     }
 }

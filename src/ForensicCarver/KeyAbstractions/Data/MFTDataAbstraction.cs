@@ -328,5 +328,29 @@ namespace ForensicCarver.KeyAbstractions.Data
         }
 
         #endregion
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "File name", "Used size", "Data" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var idata in FileNameIterator())
+            {
+                yield return idata;
+            }
+            // The extension is known once the file name is read
+            string fileExtension = System.IO.Path.GetExtension(filename);
+            foreach (var iterator in new[] { UsedSizeIterator(fileExtension), DataIterator(fileExtension) })
+            {
+                foreach (var idata in iterator)
+                {
+                    yield return idata;
+                }
+            }
+        }
     }
 }

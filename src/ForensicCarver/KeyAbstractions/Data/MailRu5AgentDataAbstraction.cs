@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using Logger;
+using CallObject;
 
 namespace ForensicCarver.KeyAbstractions.Data
 {
@@ -124,5 +125,23 @@ namespace ForensicCarver.KeyAbstractions.Data
         }
 
         #endregion
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "Time", "Sender", "Message" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var iterator in new[] { TimeIterator(), SenderNameIterator(), MessageIterator() })
+            {
+                foreach (var idata in iterator)
+                {
+                    yield return idata;
+                }
+            }
+        }
     }
 }

@@ -72,5 +72,23 @@ namespace ForensicCarver.KeyAbstractions.Data
         }
 
         #endregion
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "Sender", "Receiver", "Message" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var iterator in new[] { SenderIterator(), ReceiverIterator(), MessageIterator() })
+            {
+                foreach (var idata in iterator)
+                {
+                    yield return idata;
+                }
+            }
+        }
     }
 }

@@ -38,5 +38,23 @@ namespace ForensicCarver.KeyAbstractions.Data
         }
 
         #endregion
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "Text" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var iterator in new[] { TextIterator() })
+            {
+                foreach (var idata in iterator)
+                {
+                    yield return idata;
+                }
+            }
+        }
     }
 }

@@ -72,5 +72,23 @@ namespace ForensicCarver.KeyAbstractions.Data
         }
 
         #endregion
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "Sender", "Recipient", "Text" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var iterator in new[] { SenderIterator(), RecipientIterator(), TextIterator() })
+            {
+                foreach (var idata in iterator)
+                {
+                    yield return idata;
+                }
+            }
+        }
     }
 }

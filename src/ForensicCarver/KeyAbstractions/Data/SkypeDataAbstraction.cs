@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
+using Fennetor.Analyzers;
 
 namespace ForensicCarver.KeyAbstractions.Data
 {
@@ -232,5 +233,38 @@ namespace ForensicCarver.KeyAbstractions.Data
         }
 
         #endregion
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "Sender", "Recipient", "Caption", "Message" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            IEnumerable<string>[] iterators;
+            switch (Type)
+            {
+                case DataAbstractionType.MESSAGE:
+                    iterators = new[] { SenderIterator(), RecepientIterator(), CaptionIterator(), BodyIterator() };
+                    break;
+                case DataAbstractionType.CALL:
+                    iterators = new[] { CallSenderIterator(), RecepientIterator(), CallCaptionIterator(), CallReportIterator() };
+                    break;
+                case DataAbstractionType.CALLMEMBER:
+                    iterators = new[] { CallMemberSenderIterator(), CallMemberRecepientIterator() };
+                    break;
+                default:
+                    yield break;
+            }
+            foreach (var iterator in iterators)
+            {
+                foreach (var idata in iterator)
+                {
+                    yield return idata;
+                }
+            }
+        }
     }
 }

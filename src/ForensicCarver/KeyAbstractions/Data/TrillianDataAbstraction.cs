@@ -205,5 +205,23 @@ namespace ForensicCarver.KeyAbstractions.Data
         }
 
         #endregion
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "Time", "Type", "Source", "Sender", "Sender name", "Recipient", "Caption", "Message" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var iterator in new[] { TimeIterator(), TypeIterator(), NameIterator(), SenderIterator(), SenderNameIterator(), RecipientIterator(), CaptionIterator(), MessageIterator() })
+            {
+                foreach (var idata in iterator)
+                {
+                    yield return idata;
+                }
+            }
+        }
     }
 }

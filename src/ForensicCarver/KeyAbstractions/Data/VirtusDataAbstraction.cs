@@ -26,5 +26,20 @@ namespace ForensicCarver.KeyAbstractions.Data
 				yield return "contactId";
 			}
 		}
+
+		protected override IEnumerable<string> CustomColumnNames()
+		{
+			foreach (var cname in new[] { "Message", "Sender", "Contact" })
+			{
+				yield return cname;
+			}
+		}
+		protected override IEnumerable<string> CustomColumnData()
+		{
+			foreach (var idata in new[] { messageText, senderName, contactId })
+			{
+				yield return idata;
+			}
+		}
 	}
 }

@@ -22,5 +22,20 @@ namespace ForensicCarver.KeyAbstractions.Data
 				yield return "interlocutor";
 			}
 		}
+
+		protected override IEnumerable<string> CustomColumnNames()
+		{
+			foreach (var cname in new[] { "Topic", "Message", "Sender", "Interlocutor" })
+			{
+				yield return cname;
+			}
+		}
+		protected override IEnumerable<string> CustomColumnData()
+		{
+			foreach (var idata in new[] { topic, message, sender.ToString(), interlocutor.ToString() })
+			{
+				yield return idata;
+			}
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using ForensicCarver.Tasks;
@@ -16,5 +17,20 @@ namespace ForensicCarver.KeyAbstractions.Data
 		private string receiver;
 		private string message;
 		private string sentTime;
+
+		protected override IEnumerable<string> CustomColumnNames()
+		{
+			foreach (var cname in new[] { "Sender", "Receiver", "Message", "Sent time" })
+			{
+				yield return cname;
+			}
+		}
+		protected override IEnumerable<string> CustomColumnData()
+		{
+			foreach (var idata in new[] { sender, receiver, message, sentTime })
+			{
+				yield return idata;
+			}
+		}
 	}
 }

@@ -52,5 +52,20 @@ namespace ForensicCarver.KeyAbstractions.Data
 			set { decodeKey = value; }
 		}
 		#endregion
+
+		protected override IEnumerable<string> CustomColumnNames()
+		{
+			foreach (var cname in new[] { "Incoming", "Message" })
+			{
+				yield return cname;
+			}
+		}
+		protected override IEnumerable<string> CustomColumnData()
+		{
+			foreach (var idata in new[] { isIncoming.ToString(), MessageEncoding.GetString(IsDecoded ? DecodedBytes : TextBytes) })
+			{
+				yield return idata;
+			}
+		}
 	}
 }

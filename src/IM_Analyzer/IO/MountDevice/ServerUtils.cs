@@ -1,6 +1,4 @@
-using DiskSystemsInfo;
 
-using IM_Analyzer.Common.Extensions;
 
 namespace IM_Analyzer.IO.MountDevice
 {

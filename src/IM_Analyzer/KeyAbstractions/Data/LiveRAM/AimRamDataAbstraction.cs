@@ -1,7 +1,6 @@
-using IM_Analyzer.Common;
+using System.Collections.Generic;
 
 using ForensicCarver.KeyAbstractions.Data;
-using IM_Analyzer.StandartLibrary;
 
 namespace IM_Analyzer.KeyAbstractions.Data.LiveRAM
 {
@@ -11,5 +10,20 @@ namespace IM_Analyzer.KeyAbstractions.Data.LiveRAM
         string userName;
         string messageSentTime;
         string message;
+
+        protected override IEnumerable<string> CustomColumnNames()
+        {
+            foreach (var cname in new[] { "User name", "Sent time", "Message" })
+            {
+                yield return cname;
+            }
+        }
+        protected override IEnumerable<string> CustomColumnData()
+        {
+            foreach (var idata in new[] { userName, messageSentTime, message })
+            {
+                yield return idata;
+            }
+        }
     }
 }

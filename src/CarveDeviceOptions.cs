@@ -1,0 +1,5 @@
+/// <summary>
+/// Options of carving a device
+/// </summary>
+internal sealed class CarveDeviceOptions {
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Contacts chosen for a history export
+/// </summary>
+public sealed class ChosenContactsOptions
+{
+}

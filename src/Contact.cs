@@ -1,0 +1,6 @@
+/// <summary>
+/// A contact of a messenger profile
+/// </summary>
+internal class Contact
+{
+}

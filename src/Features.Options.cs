@@ -1,0 +1,3 @@
+internal static partial class Features {
+    private static bool imagesSearchAllowed;
+}

@@ -1,0 +1,9 @@
+namespace Fennetor.Analyzers
+{
+	/// <summary>
+	/// A server of Tencent QQ
+	/// </summary>
+	internal sealed class QQServer
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace ForensicCarver.KeyAbstractions
+{
+	/// <summary>
+	/// A period of time the history is exported for
+	/// </summary>
+	public sealed class TimePeriod
+	{
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A supported feature that provides tree nodes
+/// </summary>
+internal interface INodeProvider
+{
+}

@@ -1,0 +1,7 @@
+namespace MftParser
+{
+    // Тело атрибута MFT записи.
+    internal abstract class MftAttributeBody
+    {
+    }
+}

@@ -1,0 +1,4 @@
+// Список отрезков нерезидентного атрибута.
+internal class NonResidentDataRunList : MftParser.DataRunList
+{
+}

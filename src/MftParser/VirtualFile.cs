@@ -1,0 +1,7 @@
+namespace MftParser
+{
+    // Файл, найденный в MFT.
+    internal class VirtualFile
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SimpleCarver
+{
+    /// <summary>
+    /// Base class of every carver
+    /// </summary>
+    internal abstract class Carver
+    {
+    }
+}
