@@ -2,7 +2,7 @@ internal sealed partial class DeviceInfoPanel {
     /// <summary>
     /// The text shown for a property of a device whose data is not available
     /// </summary>
-    private const string InfoNotExistCaption = "Unknown";
+    internal const string InfoNotExistCaption = "Unknown";
 
     public DeviceInfoPanel() {
         InitializeComponent();
