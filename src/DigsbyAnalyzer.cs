@@ -144,25 +144,27 @@ internal sealed class DigsbyAnalyzer : BaseAnalyzer {
             parameters.RecordsConnection = RecordsBuilder.Instance.CreateCurrentConnection();
 
             parameters.RecordsBuilder.Lock();
-            TryUpdateAdditionalInfo();
-            parameters.AdditionalInfo = GetCachedAdditionalInfo();
+            try {
+                TryUpdateAdditionalInfo();
+                parameters.AdditionalInfo = GetCachedAdditionalInfo();
 
-            currentSize = 0;
+                currentSize = 0;
 
-            foreach (DirectoryInfo imDir in imDirs) {
-                foreach (DirectoryInfo contactDir in imDir.GetDirectories(contactFolderPattern)) {
-                    foreach (FileInfo file in contactDir.EnumerateFiles(digsbyHistoryFileTemplate)) {
-                        currentSize += file.Length;
+                foreach (DirectoryInfo imDir in imDirs) {
+                    foreach (DirectoryInfo contactDir in imDir.GetDirectories(contactFolderPattern)) {
+                        foreach (FileInfo file in contactDir.EnumerateFiles(digsbyHistoryFileTemplate)) {
+                            currentSize += file.Length;
 
-                        parameters.Im = imDir.Name;
-                        parameters.Login = contactDir.Name.Substring(0, contactDir.Name.IndexOf(contactDivider));
+                            parameters.Im = imDir.Name;
+                            parameters.Login = contactDir.Name.Substring(0, contactDir.Name.IndexOf(contactDivider));
 
-                        yield return Analyze(file.FullName, parameters);
+                            yield return Analyze(file.FullName, parameters);
+                        }
                     }
                 }
+            } finally {
+                parameters.RecordsBuilder.Unlock();
             }
-
-            parameters.RecordsBuilder.Unlock();
         }
     }
 

@@ -74,6 +74,6 @@ internal sealed class HtmlExporter : BaseHistoryExporter
 
 	protected override void GenerateMessage(System.IO.StreamWriter writer, Message message)
 	{
-		writer.Write(messageTemplate.Replace(uinSubst, message.Uin).Replace(messageSubst, message.Text));
+		writer.Write(messageTemplate.Replace(uinSubst, System.Net.WebUtility.HtmlEncode(message.Uin)).Replace(messageSubst, System.Net.WebUtility.HtmlEncode(message.Text)));
 	}
 }

@@ -75,11 +75,16 @@ namespace ForensicCarver.IO {
 
             List<FileStream> streams = new List<FileStream>();
             string partPath = path;
-            do {
-                streams.Add(File.OpenRead(partPath));
-                partPath = Path.ChangeExtension(path, (streams.Count + 1).ToString("000"));
-            } while (path.EndsWith(DD_MULTIPART_IMAGE_EXT, StringComparison.OrdinalIgnoreCase) &&
-                     streams.Count < MAX_NUMBER_OF_IMAGE_PARTS && File.Exists(partPath));
+            try {
+                do {
+                    streams.Add(File.OpenRead(partPath));
+                    partPath = Path.ChangeExtension(path, (streams.Count + 1).ToString("000"));
+                } while (path.EndsWith(DD_MULTIPART_IMAGE_EXT, StringComparison.OrdinalIgnoreCase) &&
+                         streams.Count < MAX_NUMBER_OF_IMAGE_PARTS && File.Exists(partPath));
+            } catch {
+                streams.ForEach(stream => stream.Dispose());
+                throw;
+            }
 
             parts = streams.ToArray();
             offsets = new long[parts.Length];

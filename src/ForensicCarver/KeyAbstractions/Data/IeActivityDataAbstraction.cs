@@ -54,7 +54,7 @@ namespace ForensicCarver.KeyAbstractions.Data
                     }
                 default:
                     {
-                        if ((((((((record) & 0xFF00000000000000) << 24) >> 56) == 0x65) && (((((record) & 0x00FF000000000000) << 16) >> 56) == 0x19) && (((((record) & 0x0000FF0000000000) << 8) >> 56) == 0x48) && (((((record) & 0x000000FF00000000) << 0) >> 56) == 0x01) && (((((record) & 0x00000000FF000000) >> 24) << 24) == 0x00) && (((((record) & 0x0000000000FF0000) >> 16) << 16) == 0x00) && (((((record) & 0x000000000000FF00) >> 8) << 8) == 0x00) && (((((record) & 0x00000000000000FF) >> 0) << 0) == 0x00))))
+                        if ((((((((record) & 0xFF00000000000000) << 0) >> 56) == 0x65) && (((((record) & 0x00FF000000000000) << 8) >> 56) == 0x19) && (((((record) & 0x0000FF0000000000) << 16) >> 56) == 0x48) && (((((record) & 0x000000FF00000000) << 24) >> 56) == 0x01) && (((((record) & 0x00000000FF000000) >> 24) << 24) == 0x00) && (((((record) & 0x0000000000FF0000) >> 16) << 16) == 0x00) && (((((record) & 0x000000000000FF00) >> 8) << 8) == 0x00) && (((((record) & 0x00000000000000FF) >> 0) << 0) == 0x00))))
                         {
                             yield return "0";
                             break;
@@ -64,16 +64,16 @@ namespace ForensicCarver.KeyAbstractions.Data
                             yield return "0";
                             break;
                         }
-                        if ((((((record) & 0xFF00000000000000) << 24) >> 56) == 0x9F) && (((((record) & 0x00FF000000000000) << 16) >> 56) == 0x13) && (((((record) & 0X0000FF0000000000) << 8) >> 56) == 0x49) && (((((record) & 0X000000FF00000000) << 0) >> 56) == 0x01) && (((((record) & 0X00000000FF000000) >> 24) << 24) == 0x00) && (((((record) & 0X0000000000FF0000) >> 16) << 16) == 0x00) && (((((record) & 0X000000000000FF00) >> 8) << 8) == 0x00) && (((((record) & 0X00000000000000FF) >> 0) << 0) == 0x00))
+                        if ((((((record) & 0xFF00000000000000) << 0) >> 56) == 0x9F) && (((((record) & 0x00FF000000000000) << 8) >> 56) == 0x13) && (((((record) & 0X0000FF0000000000) << 16) >> 56) == 0x49) && (((((record) & 0X000000FF00000000) << 24) >> 56) == 0x01) && (((((record) & 0X00000000FF000000) >> 24) << 24) == 0x00) && (((((record) & 0X0000000000FF0000) >> 16) << 16) == 0x00) && (((((record) & 0X000000000000FF00) >> 8) << 8) == 0x00) && (((((record) & 0X00000000000000FF) >> 0) << 0) == 0x00))
                         {
                             record = 0x9f9e80UL * 10000000 - UXTimeBase * 10000000;
-                            yield return (new System.DateTime((long)record)).ToString();
+                            yield return (new System.DateTime(1970, 1, 1).AddTicks((long)record)).ToString();
                             break;
                         }
                         else
                         {
                             record = record / 10000000 - UXTimeBase;
-                            yield return (new System.DateTime((long)record)).ToString();
+                            yield return (new System.DateTime(1970, 1, 1).AddSeconds((long)record)).ToString();
                             break;
                         }
                     }
@@ -93,6 +93,11 @@ namespace ForensicCarver.KeyAbstractions.Data
             if ((url != null) && url.EndsWith("/"))
             {
                 url = url.Remove(url.Length - 1);
+            }
+
+            if (url == null)
+            {
+                yield break;
             }
 
             if (url.StartsWith("Visited: ")) { type = "visit"; url = url.Replace("Visited: ", string.Empty); yield return url; }

@@ -147,7 +147,7 @@ namespace ForensicCarver.KeyAbstractions.Data
 
                         if (numberOfClusters < 0)
                         {
-                            if (dataRunList.Count > 1)
+                            if (dataRunList.Count > 2)
                             {
                                 numberOfClusters = Convert.ToInt64(dataRunList[2].RealLCN) -
                                                     Convert.ToInt64(dataRunList[1].RealLCN);
@@ -189,7 +189,7 @@ namespace ForensicCarver.KeyAbstractions.Data
 
                         if (numberOfClusters <= 0)
                         {
-                            if (dataRunList.Count > 1)
+                            if (dataRunList.Count > 2)
                             {
                                 numberOfClusters = Convert.ToInt64(dataRunList[2].RealLCN) - Convert.ToInt64(dataRunList[1].RealLCN);
                             }

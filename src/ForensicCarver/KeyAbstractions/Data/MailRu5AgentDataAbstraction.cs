@@ -56,7 +56,7 @@ namespace ForensicCarver.KeyAbstractions.Data
         /// <summary>
         /// Used to take the byte array to the string based on character encoading method.
         /// </summary>
-        private Encoding encoding;
+        private Encoding encoding = new UnicodeEncoding();
 
         /// <summary>
         /// Contains the nickname of the message sender.
@@ -114,9 +114,9 @@ namespace ForensicCarver.KeyAbstractions.Data
         /// </returns>
         private IEnumerable<string> MessageIterator()
         {
-            encoding = new ASCIIEncoding();
+            encoding = new UnicodeEncoding();
             senderName = ((string[])Tag)[2];
-            int messageLengthPos = nameLengthPos + int32size + (BitConverter.ToInt32(Data, nameLengthPos) * 2);
+            int messageLengthPos = headerSize + (BitConverter.ToInt32(Data, nameLengthPos) * 2);
             int messageLength = BitConverter.ToInt32(Data, messageLengthPos) * 2;
 
             yield return text = isIncoming == true ? senderName + ": " + encoding.GetString(Data, messageLengthPos + int32size, messageLength) :

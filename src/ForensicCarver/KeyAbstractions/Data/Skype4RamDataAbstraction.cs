@@ -94,7 +94,7 @@ namespace ForensicCarver.KeyAbstractions.Data
         /// </returns>
         private IEnumerable<string> CallerIterator()
         {
-            yield return dialog_partner;
+            yield return identities;
             yield break;
         }
 
@@ -106,7 +106,7 @@ namespace ForensicCarver.KeyAbstractions.Data
         /// </returns>
         private IEnumerable<string> InterlocutorIterator()
         {
-            yield return identities;
+            yield return dialog_partner;
             yield break;
         }
 
