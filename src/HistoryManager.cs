@@ -10,7 +10,7 @@ internal sealed class HistoryManager
 
 	public Dictionary<MessengerType, IList<Profile>> AnalyzerProfiles;
 	
-	public static MessageSortType СurrentSortType
+	public static MessageSortType CurrentSortType
 	{
 		get
 		{
