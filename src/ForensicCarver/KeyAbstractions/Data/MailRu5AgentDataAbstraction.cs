@@ -100,7 +100,7 @@ namespace ForensicCarver.KeyAbstractions.Data
         private IEnumerable<string> SenderNameIterator()
         {
             int nameLength = BitConverter.ToInt32(Data, nameLengthPos) * 2;
-            senderName = encoding.GetString(Data, 56, nameLength);
+            senderName = encoding.GetString(Data, headerSize, nameLength);
 
             yield return senderName;
             yield break;
@@ -114,7 +114,6 @@ namespace ForensicCarver.KeyAbstractions.Data
         /// </returns>
         private IEnumerable<string> MessageIterator()
         {
-            encoding = new UnicodeEncoding();
             senderName = ((string[])Tag)[2];
             int messageLengthPos = headerSize + (BitConverter.ToInt32(Data, nameLengthPos) * 2);
             int messageLength = BitConverter.ToInt32(Data, messageLengthPos) * 2;
