@@ -17,7 +17,7 @@ internal interface ITask {
 /// Base class of every task
 /// </summary>
 internal abstract class BaseTask : ITask {
-    protected const string EXPORT_CARVED_DATAT_TASK_NAME = "Export carved data task";
+    protected const string EXPORT_CARVED_DATA_TASK_NAME = "Export carved data task";
     protected const string EXPORT_HISTORY_TASK_NAME = "Export history task";
     protected const string PROFILE_TASK_NAME = "Extract history task";
 

@@ -4,7 +4,7 @@ internal sealed class ExportCarvedDataTask : BaseTask {
     public override string TaskName {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get {
-            return EXPORT_CARVED_DATAT_TASK_NAME;
+            return EXPORT_CARVED_DATA_TASK_NAME;
         }
     }
 
