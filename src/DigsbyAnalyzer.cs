@@ -70,17 +70,17 @@ internal sealed class DigsbyAnalyzer : BaseAnalyzer {
                                            );
         if (digsbyLogDirectory.Exists) {
             
-            DirectoryInfo[] ctDirs = digsbyLogDirectory.GetDirectories(digsby);
+            DirectoryInfo[] digsbyDirs = digsbyLogDirectory.GetDirectories(digsby);
 
-            if (ctDirs.Length == 0) {
+            if (digsbyDirs.Length == 0) {
                 yield break;
             }
 
-            DirectoryInfo ctDir = ctDirs[0];
+            DirectoryInfo digsbyDir = digsbyDirs[0];
 
-            DirectoryInfo[] imImDirs = ctDir.GetDirectories(icq);
+            DirectoryInfo[] icqDirs = digsbyDir.GetDirectories(icq);
 
-            foreach (DirectoryInfo imDir in imImDirs) {
+            foreach (DirectoryInfo imDir in icqDirs) {
                 DirectoryInfo[] accDirs = imDir.GetDirectories(contactFolderPattern);
 
                 foreach (DirectoryInfo accDir in accDirs) {
@@ -97,19 +97,19 @@ internal sealed class DigsbyAnalyzer : BaseAnalyzer {
                 }
             }
 
-            foreach (DirectoryInfo bigDir in ctDir.GetDirectories()) {
-                if (!IsIcqPredicate(bigDir) &&
-                    bigDir.Name != aim &&
-                    bigDir.Name != msn &&
-                    bigDir.Name != yahoo &&
-                    bigDir.Name != googleTalk &&
-                    bigDir.Name != facebookChat) {
-                    DirectoryInfo[] accDirs = bigDir.GetDirectories(contactFolderPattern);
+            foreach (DirectoryInfo imDir in digsbyDir.GetDirectories()) {
+                if (!IsIcqPredicate(imDir) &&
+                    imDir.Name != aim &&
+                    imDir.Name != msn &&
+                    imDir.Name != yahoo &&
+                    imDir.Name != googleTalk &&
+                    imDir.Name != facebookChat) {
+                    DirectoryInfo[] accDirs = imDir.GetDirectories(contactFolderPattern);
 
                     foreach(DirectoryInfo accDir in accDirs) {
                         Profile profile = new Profile(this);
 
-                        profile.imName = bigDir.Name;
+                        profile.imName = imDir.Name;
                         profile.imLogin = accDir.Name.Substring(0,
                                                                 accDir.Name.IndexOf(contactDivider)
                                                                 );
